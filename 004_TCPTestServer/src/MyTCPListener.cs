@@ -95,6 +95,7 @@ namespace TCPTestServer
 		private void listen()
 		{
 			TcpClient client = null;
+			System.Threading.Tasks.Task<TcpClient> task = null;
 
 			server.Start();
 
@@ -103,11 +104,13 @@ namespace TCPTestServer
 			{
 				try
 				{
-					var task = server.AcceptTcpClientAsync();
+					// A pending accept is kept until it completes, so no connection is lost to an abandoned one.
+					task = task ?? server.AcceptTcpClientAsync();
 					// The timeout makes the loop recheck doListening at least every 3 seconds.
 					if (task.Wait(3000)){
 
 						client = task.Result;
+						task = null;
 
 						Console.WriteLine("\nConnected! (Thread {0})", Thread.CurrentThread.Name);
 
@@ -121,6 +124,7 @@ namespace TCPTestServer
 					Console.WriteLine("{0} aborted!", Thread.CurrentThread.Name);
 				}
 			}
+			server.Stop();
 		}
 
 		private void read(Object tcpClient)
