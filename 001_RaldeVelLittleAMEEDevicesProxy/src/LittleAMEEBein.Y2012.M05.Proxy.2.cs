@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Microsoft.Dss.Core.Attributes;
 using System.Xml.Serialization;
-using submgr = Microsoft.Dss.Services.SubscriptionManager;
 using W3C.Soap;
 
 namespace RaldeVel.LittleAMEE.Devices.Proxy

@@ -529,4 +529,58 @@ namespace RaldeVel.LittleAMEE.Devices.Proxy
         }
         #endregion
     }
+    /// <summary>
+    /// Get answers with the whole LittleAMEEBeinState.
+    /// </summary>
+    [Description("Zustand des Beins abfragen.")]
+    [XmlType(IncludeInSchema=false)]
+    public class Get : Get<GetRequestType, PortSet<LittleAMEEBeinState, Fault>>
+    {
+        #region Constructors
+
+        public Get()
+        {
+        }
+
+        public Get(
+            GetRequestType body)
+            : base(body)
+        {
+        }
+
+        public Get(
+            GetRequestType body,
+            PortSet<LittleAMEEBeinState, Fault> responsePort)
+            : base(body, responsePort)
+        {
+        }
+        #endregion
+    }
+    /// <summary>
+    /// Subscribe confirms or rejects a subscription; notifications go to its NotificationPort.
+    /// </summary>
+    [Description("Änderungen des Beins abonnieren.")]
+    [XmlType(IncludeInSchema=false)]
+    public class Subscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+        #region Constructors
+
+        public Subscribe()
+        {
+        }
+
+        public Subscribe(
+            SubscribeRequestType body)
+            : base(body)
+        {
+        }
+
+        public Subscribe(
+            SubscribeRequestType body,
+            PortSet<SubscribeResponseType, Fault> responsePort)
+            : base(body, responsePort)
+        {
+        }
+        #endregion
+    }
 }

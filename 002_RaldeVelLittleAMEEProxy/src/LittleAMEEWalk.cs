@@ -55,6 +55,14 @@ namespace RaldeVel.LittleAMEE.Proxy
     }
     
     /// <summary>
+    /// The namespace of the state and the bodies; it equals Contract.Identifier.
+    /// </summary>
+    public static class LittleAMEEWalkConst
+    {
+        public const string Namespace = Contract.Identifier;
+    }
+
+    /// <summary>
     /// A single port bundling the walk operations, registered under the contract namespace so the
     /// runtime can route them.
     /// </summary>
