@@ -138,7 +138,7 @@ namespace RLProject1
         /// At least one step always runs; it stops on reaching a cell in finals or after stepCount
         /// steps.
         /// </summary>
-        public GridAction runEpisode(int stepCount, int[] finals)
+        public GridAction runEpisode(int stepCount, params int[] finals)
         {
             GridAction actionNext = policy.getAction(_qMatrix[(int)environment.State].All);
             int i = 0;

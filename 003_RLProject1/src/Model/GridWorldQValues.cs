@@ -40,17 +40,4 @@ namespace RLProject1.Model
             set { this[state.ID][action] = value; }
         }
     }
-
-    /// <summary>
-    /// An enumeration representing the possible state-transitions in a grid world. 
-    /// </summary>
-    public enum GridActionTypes
-    {
-        /// <summary>
-        /// The numeric order (N=0 through NW=7) is the index into every per-state value array and
-        /// the order of GridStateQValues.All. Reordering members changes which stored value each
-        /// action reads.
-        /// </summary>
-        N, NO, O, SO, S, SW, W, NW
-    }
 }
