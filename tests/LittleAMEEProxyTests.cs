@@ -47,6 +47,22 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// DsspDefaultLookup and DsspDefaultDrop, in both forms, on either proxy's operations port.
+        /// </summary>
+        static void AssertLookupAndDropAreServed(dynamic ops)
+        {
+            var lookup = new LookupRequestType();
+            DsspDefaultLookup lookupOp;
+            Exchange(ops, ops.DsspDefaultLookup(lookup), lookup, new LookupResponse());
+            Assert.Same(Exchange(ops, ops.DsspDefaultLookup(lookup, out lookupOp), lookup, new LookupResponse()), lookupOp);
+
+            var drop = new DropRequestType();
+            DsspDefaultDrop dropOp;
+            Exchange(ops, ops.DsspDefaultDrop(drop), drop, new DefaultDropResponseType());
+            Assert.Same(Exchange(ops, ops.DsspDefaultDrop(drop, out dropOp), drop, new DefaultDropResponseType()), dropOp);
+        }
+
         [Fact]
         public void CreateServicePostsOneCreateWithContractNameAndPartners()
         {
@@ -129,16 +145,7 @@ namespace Tests
             Assert.Same(notifications, taken.NotificationPort);
             Assert.Same(Exchange(ops, ops.Subscribe(subscribe, notifications, out subscribeOp), subscribe, new SubscribeResponseType()), subscribeOp);
             Assert.Same(notifications, subscribeOp.NotificationPort);
-
-            var lookup = new LookupRequestType();
-            DsspDefaultLookup lookupOp;
-            Exchange(ops, ops.DsspDefaultLookup(lookup), lookup, new LookupResponse());
-            Assert.Same(Exchange(ops, ops.DsspDefaultLookup(lookup, out lookupOp), lookup, new LookupResponse()), lookupOp);
-
-            var drop = new DropRequestType();
-            DsspDefaultDrop dropOp;
-            Exchange(ops, ops.DsspDefaultDrop(drop), drop, new DefaultDropResponseType());
-            Assert.Same(Exchange(ops, ops.DsspDefaultDrop(drop, out dropOp), drop, new DefaultDropResponseType()), dropOp);
+            AssertLookupAndDropAreServed(ops);
 
             object none;
             Assert.False(ops.Test(out none));
@@ -179,16 +186,7 @@ namespace Tests
             Assert.Same(notifications, taken.NotificationPort);
             Assert.Same(Exchange(ops, ops.Subscribe(subscribe, notifications, out subscribeOp), subscribe, new SubscribeResponseType()), subscribeOp);
             Assert.Same(notifications, subscribeOp.NotificationPort);
-
-            var lookup = new LookupRequestType();
-            DsspDefaultLookup lookupOp;
-            Exchange(ops, ops.DsspDefaultLookup(lookup), lookup, new LookupResponse());
-            Assert.Same(Exchange(ops, ops.DsspDefaultLookup(lookup, out lookupOp), lookup, new LookupResponse()), lookupOp);
-
-            var drop = new DropRequestType();
-            DsspDefaultDrop dropOp;
-            Exchange(ops, ops.DsspDefaultDrop(drop), drop, new DefaultDropResponseType());
-            Assert.Same(Exchange(ops, ops.DsspDefaultDrop(drop, out dropOp), drop, new DefaultDropResponseType()), dropOp);
+            AssertLookupAndDropAreServed(ops);
         }
 
         [Fact]

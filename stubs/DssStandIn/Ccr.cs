@@ -98,19 +98,6 @@ namespace Microsoft.Ccr.Core
         }
 
         /// <summary>
-        /// Takes the next message of type T; false when there is none.
-        /// </summary>
-        public bool Test<T>(out T item)
-        {
-            int index = Array.IndexOf(_types, typeof(T));
-            if (index < 0)
-            {
-                throw new ArgumentException("The port set holds no port for " + typeof(T).FullName + ".");
-            }
-            return ((Port<T>)_ports[index]).Test(out item);
-        }
-
-        /// <summary>
         /// Takes the next message of whichever type, the ports in order.
         /// </summary>
         public bool Test(out object item)
