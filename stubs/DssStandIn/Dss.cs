@@ -47,7 +47,8 @@ namespace Microsoft.Dss.Core
     }
 
     /// <summary>
-    /// An operations port, the contract it is registered under and its name.
+    /// An operations port and the contract it is registered under; the name and the fourth string
+    /// are not read by anything here.
     /// </summary>
     public class DssOperationsPortMetadata
     {
@@ -55,17 +56,11 @@ namespace Microsoft.Dss.Core
         {
             Port = port;
             Contract = contract;
-            Name = name;
-            Extra = extra;
         }
 
         public IPort Port { get; private set; }
 
         public string Contract { get; private set; }
-
-        public string Name { get; private set; }
-
-        public string Extra { get; private set; }
     }
 
     /// <summary>
@@ -96,7 +91,7 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         }
 
         protected DsspOperation(TBody body)
-            : this(body, new TResponse())
+            : this(body, default(TResponse))
         {
         }
 
@@ -106,9 +101,9 @@ namespace Microsoft.Dss.ServiceModel.Dssp
             ResponsePort = responsePort == null ? new TResponse() : responsePort;
         }
 
-        public TBody Body { get; set; }
+        public TBody Body { get; private set; }
 
-        public TResponse ResponsePort { get; set; }
+        public TResponse ResponsePort { get; private set; }
     }
 
     public class Update<TBody, TResponse> : DsspOperation<TBody, TResponse>
@@ -264,9 +259,9 @@ namespace Microsoft.Dss.ServiceModel.Dssp
             Service = service;
         }
 
-        public string Contract { get; set; }
+        public string Contract { get; private set; }
 
-        public string Service { get; set; }
+        public string Service { get; private set; }
 
         public List<PartnerType> PartnerList { get; set; }
     }
