@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -47,6 +48,70 @@ namespace Tests
             }
             finally
             {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void AServerStartedAgainSoonAfterStopKeepsServing()
+        {
+            int port = FreePort();
+            var server = new MyTCPListener("127.0.0.1", port);
+            server.Start();
+            Thread.Sleep(500);
+            server.Stop();
+            server.Start();
+            try
+            {
+                Thread.Sleep(6000);
+                using (var client = new TcpClient())
+                {
+                    client.ReceiveTimeout = 5000;
+                    client.Connect("127.0.0.1", port);
+                    Assert.Equal("$Done;", SendAndReceive(client.GetStream(), "hallo"));
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void AClientResettingItsConnectionLeavesTheServerServing()
+        {
+            int port = FreePort();
+            string readerName = "Reader (127.0.0.1:" + port + ")";
+            object crash = null;
+            UnhandledExceptionEventHandler onCrash = (sender, e) =>
+            {
+                // The test host keeps running after a thread's unhandled exception; the program would end.
+                if (Thread.CurrentThread.Name == readerName)
+                    crash = e.ExceptionObject;
+            };
+            AppDomain.CurrentDomain.UnhandledException += onCrash;
+            var server = new MyTCPListener("127.0.0.1", port);
+            server.Start();
+            try
+            {
+                using (var dropped = new TcpClient())
+                {
+                    dropped.Connect("127.0.0.1", port);
+                    dropped.GetStream().Write(Encoding.ASCII.GetBytes("hallo"), 0, 5);
+                    dropped.LingerState = new LingerOption(true, 0);
+                }
+                Thread.Sleep(1500);
+                using (var client = new TcpClient())
+                {
+                    client.ReceiveTimeout = 5000;
+                    client.Connect("127.0.0.1", port);
+                    Assert.Equal("$Done;", SendAndReceive(client.GetStream(), "welt"));
+                }
+                Assert.Null(crash);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= onCrash;
                 server.Stop();
             }
         }

@@ -63,6 +63,9 @@ namespace TCPTestServer
 
 				if (listenerThread != null && listenerThread.IsAlive) {
 					listenerThread.Abort();
+					// The aborted loop leaves its accept pending; stopping the listener drops it, and the new loop starts it again.
+					listenerThread.Join();
+					server.Stop();
 				}
 
 				listenerThread = new Thread(() => listen());
@@ -78,17 +81,18 @@ namespace TCPTestServer
 
 			// Returns at once. A background task waits 5 seconds, which is longer than the
 			// 3-second accept wait, so the loop normally sees the cleared flag and exits before
-			// the abort.
-			var t = new System.Threading.Tasks.Task(() => killListener());
+			// the abort. The abort aims at the thread running now, so a later Start keeps its new one.
+			var thread = listenerThread;
+			var t = new System.Threading.Tasks.Task(() => killListener(thread));
 			t.Start();
 		}
 
-		private void killListener()
+		private void killListener(Thread thread)
 		{
 			Thread.Sleep(5000);
-			if (listenerThread != null && listenerThread.IsAlive)
+			if (thread != null && thread.IsAlive)
 			{
-				listenerThread.Abort();
+				thread.Abort();
 			}
 		}
 
@@ -116,6 +120,8 @@ namespace TCPTestServer
 
 						var readThread = new Thread((c) => read(c));
 						readThread.Name = "Reader (" + ip + ":" + port + ")";
+						// A connected client does not keep the program alive once Main has returned.
+						readThread.IsBackground = true;
 						readThread.Start(client);
 					}
 				}
@@ -141,29 +147,36 @@ namespace TCPTestServer
 			data = null;
 
 			// Get a stream object for reading and writing 
-			using (NetworkStream stream = client.GetStream())
+			try
 			{
-				int i;
-
-				// Loop to receive all the data sent by the client.
-				while ((i = stream.Read(bytes, 0, bytes.Length)) != 0)
+				using (NetworkStream stream = client.GetStream())
 				{
-					// Translate data bytes to a ASCII string.
-					data = System.Text.Encoding.ASCII.GetString(bytes, 0, i);
+					int i;
+
+					// Loop to receive all the data sent by the client.
+					while ((i = stream.Read(bytes, 0, bytes.Length)) != 0)
+					{
+						// Translate data bytes to a ASCII string.
+						data = System.Text.Encoding.ASCII.GetString(bytes, 0, i);
 					
-					Console.WriteLine("{1} Received: {0}", data, Thread.CurrentThread.Name);
+						Console.WriteLine("{1} Received: {0}", data, Thread.CurrentThread.Name);
 
-					Thread.Sleep(500);
-					// Process the data sent by the client.
-					data = "$Done;";
+						Thread.Sleep(500);
+						// Process the data sent by the client.
+						data = "$Done;";
 
-					byte[] msg = System.Text.Encoding.ASCII.GetBytes(data);
+						byte[] msg = System.Text.Encoding.ASCII.GetBytes(data);
 
-					// Send back a response.
-					stream.Write(msg, 0, msg.Length);
+						// Send back a response.
+						stream.Write(msg, 0, msg.Length);
 
-					Console.WriteLine("{1} Sent: {0}", data, Thread.CurrentThread.Name);
+						Console.WriteLine("{1} Sent: {0}", data, Thread.CurrentThread.Name);
+					}
 				}
+			}
+			catch (System.IO.IOException)
+			{
+				// A client that resets or drops the connection ends the loop as if it had closed it.
 			}
 
 			client.Close();

@@ -60,22 +60,28 @@ namespace TCPTestServer
 					case ConsoleKey.D1:
 					case ConsoleKey.NumPad1:
 						// Key n stops the server at index n minus 1. Pressing it again only
-						// repeats the stop.
+						// repeats the stop; a key above the server count is ignored.
 						servers[0].Stop();
 						Console.WriteLine("\nServer 1 gestoppt.");
 						break;
 					case ConsoleKey.D2:
 					case ConsoleKey.NumPad2:
+						if (numListeners < 2)
+							break;
 						servers[1].Stop();
 						Console.WriteLine("\nServer 2 gestoppt.");
 						break;
 					case ConsoleKey.D3:
 					case ConsoleKey.NumPad3:
+						if (numListeners < 3)
+							break;
 						servers[2].Stop();
 						Console.WriteLine("\nServer 3 gestoppt.");
 						break;
 					case ConsoleKey.D4:
 					case ConsoleKey.NumPad4:
+						if (numListeners < 4)
+							break;
 						servers[3].Stop();
 						Console.WriteLine("\nServer 4 gestoppt.");
 						break;
