@@ -222,12 +222,12 @@ namespace RLProject1.Model
         }
 
         /// <summary>
-        /// Returns the hash code - points to its values.
+        /// Returns the hash code - points to its state, which Equals compares.
         /// </summary>
-        /// <returns>The values array's hash code.</returns>
+        /// <returns>The state ID's hash code.</returns>
         public override int GetHashCode()
         {
-            return _values.GetHashCode();
+            return State.ID.GetHashCode();
         }
 
         /// <summary>
