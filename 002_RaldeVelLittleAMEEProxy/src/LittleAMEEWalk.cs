@@ -16,8 +16,8 @@ namespace RaldeVel.LittleAMEE.Proxy
     public class Contract
     {
         /// <summary>
-        /// This string is the service's identity, and every namespace and port registration below
-        /// repeats it, so all copies must change together.
+        /// This string is the service's identity; every namespace and port registration refers to
+        /// it.
         /// </summary>
         public const string Identifier = "http://schemas.robotics-lab.example/2012/06/littleameewalk.html";
         
@@ -77,7 +77,7 @@ namespace RaldeVel.LittleAMEE.Proxy
             // The array length must match the number of operation ports registered before
             // Initialize runs.
             DssOperationsPortMetadata[] ops = new DssOperationsPortMetadata[1];
-            ops[0] = new DssOperationsPortMetadata(this.LittleAMEEWalkOperations, "http://schemas.robotics-lab.example/2012/06/littleameewalk.html", "LittleAMEEWalkOperations", "");
+            ops[0] = new DssOperationsPortMetadata(this.LittleAMEEWalkOperations, Contract.Identifier, "LittleAMEEWalkOperations", "");
             base.Initialize(ops);
         }
     }
