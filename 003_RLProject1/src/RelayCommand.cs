@@ -13,7 +13,7 @@ namespace RLProject1
         #region Members for Implementation
 
         private Action<object> _execute; // Stores the executable, which will be called when Execute() is called. Will be set in constructor.
-        private Predicate<object> _canEcexute; // Stores the boolean predicate, which defines whether the executable can be executed or not. Will be set in constructor.
+        private Predicate<object> _canExecute; // Stores the boolean predicate, which defines whether the executable can be executed or not. Will be set in constructor.
 
         #endregion
 
@@ -31,7 +31,7 @@ namespace RLProject1
         /// <param name="execute">The action, which will be executed, when Execute() is called.</param>
         /// <param name="canExecute">The predicate which defines the executability of the executable. If it is null,
         /// the executable will be able to be executed at any time.</param>
-        public RelayCommand(Action<object> execute, Predicate<object> canEcexute)
+        public RelayCommand(Action<object> execute, Predicate<object> canExecute)
         {
             // A command without an action has nothing to run, so this is rejected here and Execute
             // needs no null check of its own.
@@ -41,7 +41,7 @@ namespace RLProject1
             }
             _execute = execute;
             // A null predicate is stored as is; CanExecute then always reports true.
-            _canEcexute = canEcexute;
+            _canExecute = canExecute;
         }
 
         #endregion
@@ -55,7 +55,7 @@ namespace RLProject1
         [System.Diagnostics.DebuggerStepThrough]
         public bool CanExecute(object parameter)
         {
-            return _canEcexute == null ? true : _canEcexute(parameter);
+            return _canExecute == null ? true : _canExecute(parameter);
         }
         /// <summary>
         /// Occurres, when the executability has changed. Would usually be triggered by the ICommandSource to

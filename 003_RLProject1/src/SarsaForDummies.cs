@@ -14,7 +14,7 @@ namespace RLProject1
         private GridWorld environment;
         private IExplorationPolicy<GridAction, double> policy;
         private GridWorldQValues _qMatrix;
-        private double[][] eligibilties;
+        private double[][] eligibilities;
         private double alpha;
         private double gamma;
         private double lambda;
@@ -57,7 +57,7 @@ namespace RLProject1
         public System.Collections.Generic.List<GridStateQValues> AllQVals { get { return new System.Collections.Generic.List<GridStateQValues>(_qMatrix); } }
 
         public GridWorldQValues QWorld { get { return _qMatrix; } }
-        public double[][] Eligibilities { get { return eligibilties; } }
+        public double[][] Eligibilities { get { return eligibilities; } }
 
         public double LearningRate { get { return alpha; } set { alpha = Math.Max(0.0, Math.Min(1.0, value)); } }
         public double DiscountFactor { get { return gamma; } set { gamma = Math.Max(0.0, Math.Min(1.0, value)); } }
@@ -69,12 +69,12 @@ namespace RLProject1
         public double ExplorationFactor { get { return (Policy as EpsilonGreedyForGrid).Epsilon; } set { policy = new EpsilonGreedyForGrid(value); } }
         private void init()
         {
-            this.eligibilties = new double[environment.StateCount][];
+            this.eligibilities = new double[environment.StateCount][];
             // Sized by the Q table count but indexed up to StateCount, so the two counts must
             // match.
             for (int i = 0; i < _qMatrix.Count; i++)
             {
-                this.eligibilties[i] = new double[GridWorld.ACTIONS.Length];
+                this.eligibilities[i] = new double[GridWorld.ACTIONS.Length];
             }
         }
         public GridAction doStep(GridAction action)
@@ -87,7 +87,7 @@ namespace RLProject1
             GridAction actionNext = policy.getAction(_qMatrix[(int)nextState].All);
             //calculate delta
             double delta = qv + (gamma * _qMatrix[nextState, actionNext]) - _qMatrix[(GridState)curState, action];
-            //update eligibilties
+            //update eligibilities
             stopWatch.Reset();
             stopWatch.Start();
             // Each iteration writes only row s of the traces and Q table, so the rows can be
@@ -98,21 +98,21 @@ namespace RLProject1
                 for (int ai = 0; ai < GridWorld.ACTIONS.Length; ai++)
                 {
                     GridAction a = (GridAction)ai;
-                    //update eligibilties
+                    //update eligibilities
                     if (s == curState)
                     {
                         // Replacing traces: the visited state's chosen action is set to 1 and its
                         // other actions are cleared, rather than accumulated.
-                        this.eligibilties[s][ai] = (ai == (int)action ? 1.0 : 0.0);
+                        this.eligibilities[s][ai] = (ai == (int)action ? 1.0 : 0.0);
                     }
                     else
                     {
                         // Example: lambda 0.9 and gamma 0.9 shrink a trace by 0.81 each step, 1.0
                         // to 0.6561 after four steps.
-                        this.eligibilties[s][ai] *= (lambda) * (gamma);
+                        this.eligibilities[s][ai] *= (lambda) * (gamma);
                     }
                     //TD-update
-                    double newQValue = _qMatrix[state, a] + (alpha * this.eligibilties[s][ai] * delta);
+                    double newQValue = _qMatrix[state, a] + (alpha * this.eligibilities[s][ai] * delta);
                     if (newQValue != _qMatrix[state, a])
                     {
                         _qMatrix[state, a] = newQValue;
@@ -153,12 +153,12 @@ namespace RLProject1
         /// <summary>
         /// Clears traces between episodes while keeping learned Q values.
         /// </summary>
-        public void resetEpsiode()
+        public void resetEpisode()
         {
-            this.eligibilties = new double[environment.StateCount][];
+            this.eligibilities = new double[environment.StateCount][];
             for (int i = 0; i < _qMatrix.Count; i++)
             {
-                this.eligibilties[i] = new double[GridWorld.ACTIONS.Length];
+                this.eligibilities[i] = new double[GridWorld.ACTIONS.Length];
             }
         }
 

@@ -200,7 +200,7 @@ namespace RLProject1.ViewModel
             // so that action comes from the start cell's values. After that, arrows are hidden and
             // the traces are pushed to the view.
             _world.State = 0;
-            _sarsa.resetEpsiode();
+            _sarsa.resetEpisode();
             evalAgentPos();
             action = _sarsa.Policy.getAction(_sarsa.QWorld[(int)_world.State].All);
             // Only GridViewModel entries are updated; other view models in the collection are
@@ -212,7 +212,7 @@ namespace RLProject1.ViewModel
                 {
                     gvm.hideArrows();
                     // The current Eligibilities are passed again so the view shows the traces as
-                    // they stand after resetEpsiode.
+                    // they stand after resetEpisode.
                     gvm.setEligibilities(_sarsa.Eligibilities);
                 }
             }
