@@ -52,7 +52,7 @@ namespace RLProject1
         /// With zero learning rate every TD update adds nothing, so Q values stay unchanged until
         /// LearningRate is raised.
         /// </summary>
-        public SarsaForDummies(GridWorld env, EpsilonGreedyForGrid policy) : this(env, (IExplorationPolicy<GridAction, double>)policy, 0.0, 0.0, 0.0) { }
+        public SarsaForDummies(GridWorld env, EpsilonGreedyForGrid policy) : this(env, policy, 0.0, 0.0, 0.0) { }
         public IExplorationPolicy<GridAction, double> Policy { get { return policy; } }
         public System.Collections.Generic.List<GridStateQValues> AllQVals { get { return new System.Collections.Generic.List<GridStateQValues>(_qMatrix); } }
 
@@ -79,14 +79,14 @@ namespace RLProject1
         }
         public GridAction doStep(GridAction action)
         {
-            int curState = (int)environment.State;
+            int curState = environment.State;
             GridState nextState;
             // take action
             double qv = environment.DoAction(action, out nextState);
             //choose next action
-            GridAction actionNext = policy.getAction(_qMatrix[(int)nextState].All);
+            GridAction actionNext = policy.getAction(_qMatrix[nextState].All);
             //calculate delta
-            double delta = qv + (gamma * _qMatrix[nextState, actionNext]) - _qMatrix[(GridState)curState, action];
+            double delta = qv + (gamma * _qMatrix[nextState, actionNext]) - _qMatrix[curState, action];
             //update eligibilities
             stopWatch.Reset();
             stopWatch.Start();
@@ -94,7 +94,7 @@ namespace RLProject1
             // updated in parallel.
             Parallel.For(0, _qMatrix.Count, (s) =>
             {
-                GridState state = (GridState)s;
+                GridState state = s;
                 for (int ai = 0; ai < GridWorld.ACTIONS.Length; ai++)
                 {
                     GridAction a = (GridAction)ai;
@@ -103,7 +103,7 @@ namespace RLProject1
                     {
                         // Replacing traces: the visited state's chosen action is set to 1 and its
                         // other actions are cleared, rather than accumulated.
-                        this.eligibilities[s][ai] = (ai == (int)action ? 1.0 : 0.0);
+                        this.eligibilities[s][ai] = (ai == action ? 1.0 : 0.0);
                     }
                     else
                     {
@@ -140,7 +140,7 @@ namespace RLProject1
         /// </summary>
         public GridAction runEpisode(int stepCount, params int[] finals)
         {
-            GridAction actionNext = policy.getAction(_qMatrix[(int)environment.State].All);
+            GridAction actionNext = policy.getAction(_qMatrix[environment.State].All);
             int i = 0;
             do
             {

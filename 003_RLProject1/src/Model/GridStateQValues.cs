@@ -85,10 +85,10 @@ namespace RLProject1.Model
         public double this[GridAction action]
         {
             // The index is the action's enum value, via GridAction's implicit int conversion.
-            get { return _values[(int)action]; }
+            get { return _values[action]; }
             // The notified name is the enum member name (for example "NO"), which is also the name
             // of the matching property below, so bindings to that property refresh.
-            set { _values[(int)action] = value; onPropertyChanged("" + action.Direction); }
+            set { _values[action] = value; onPropertyChanged("" + action.Direction); }
         }
 
         /// <summary>

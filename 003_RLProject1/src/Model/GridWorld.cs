@@ -346,7 +346,7 @@ namespace RLProject1.Model
         internal int getRowIdx(int worldIdx)
         {
             // Integer division: with width 10, index 43 gives row 4.
-            return (int)(worldIdx / _worldWidth);
+            return worldIdx / _worldWidth;
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace RLProject1.Model
         internal int getColIdx(int worldIdx)
         {
             // With width 10, index 43 gives column 3.
-            return (int)(worldIdx % _worldWidth);
+            return worldIdx % _worldWidth;
         }
     }
 }

@@ -10,9 +10,8 @@ namespace RLProject1.Model
 
         public QValueFunction(int numOfStates)
         {
-            // The second dimension of 8 matches the GridActionTypes count. An enum member with
-            // value 8 or more would make the indexer throw.
-            qVals = new double[numOfStates, 8];
+            // The second dimension is the GridActionTypes count, one column per action.
+            qVals = new double[numOfStates, GridWorld.ACTIONS.Length];
         }
 
         /// <summary>

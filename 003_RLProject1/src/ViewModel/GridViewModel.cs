@@ -32,7 +32,7 @@ namespace RLProject1.ViewModel
             // This is integer division. For example, 100 values and 10 rows give 10 columns. With
             // 23 values and 5 rows it gives 4 columns, so values 20 to 22 get no cell. A rowCount
             // of 0 throws DivideByZeroException.
-            ColumnCount = (int)(values.Count / rowCount);
+            ColumnCount = values.Count / rowCount;
             for (int row = 0; row < rowCount; row++)
             {
                 ObservableCollection<GridFieldViewModel> newRow = new ObservableCollection<GridFieldViewModel>();

@@ -77,10 +77,9 @@ namespace RLProject1.ViewModel
             _sarsa = new SarsaForDummies(_world,
                 new Model.EpsilonGreedyForGrid(0.1),
                 0.5d, 0.8d, 0.8d);
-            int initialState = (int)_world.State;
             // The first action is chosen up front so that a single step already has one to carry
             // out.
-            action = _sarsa.Policy.getAction(_sarsa.QWorld[initialState].All);
+            action = _sarsa.Policy.getAction(_sarsa.QWorld[_world.State].All);
         }
 
         /// <summary>
@@ -202,7 +201,7 @@ namespace RLProject1.ViewModel
             _world.State = 0;
             _sarsa.resetEpisode();
             evalAgentPos();
-            action = _sarsa.Policy.getAction(_sarsa.QWorld[(int)_world.State].All);
+            action = _sarsa.Policy.getAction(_sarsa.QWorld[_world.State].All);
             // Only GridViewModel entries are updated; other view models in the collection are
             // skipped.
             foreach (ViewModelBase vmb in ViewModels)
