@@ -24,23 +24,19 @@ namespace TCPTestServer
 			MyTCPListener[] servers = new MyTCPListener[numListeners];
 
 			string ip = Properties.Settings.Default.IP;
-			var server1 = new MyTCPListener();
-			servers[0] = server1;
+			servers[0] = new MyTCPListener();
 			
 			if (numListeners >= 2)
 			{
-				var server2 = new MyTCPListener(ip, Properties.Settings.Default.Port2);
-				servers[1] = server2;
+				servers[1] = new MyTCPListener(ip, Properties.Settings.Default.Port2);
 			}
 			if (numListeners >= 3)
 			{
-				var server3 = new MyTCPListener(ip, Properties.Settings.Default.Port3);
-				servers[2] = server3;
+				servers[2] = new MyTCPListener(ip, Properties.Settings.Default.Port3);
 			}
 			if (numListeners >= 4)
 			{
-				var server4 = new MyTCPListener(ip, Properties.Settings.Default.Port4);
-				servers[3] = server4;
+				servers[3] = new MyTCPListener(ip, Properties.Settings.Default.Port4);
 			}
 
 			// Every slot is started, so each index below numListeners must hold a server.
